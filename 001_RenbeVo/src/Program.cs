@@ -13,7 +13,8 @@ namespace RenbeVo
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
+            Form1 frmMain = new Form1();
+            if (!frmMain.IsDisposed) Application.Run(frmMain);
         }
     }
 }
