@@ -51,6 +51,7 @@ namespace ZennoTraServer
         {
             string path = context.Request.Url.AbsolutePath;
             string updatePath = Path.Combine(_dataPath, "UpdateVer");
+            string updateFile = Path.Combine(updatePath, Path.GetFileName(path));
             if (context.Request.HttpMethod == "POST" && path.EndsWith("webservice.asmx", StringComparison.OrdinalIgnoreCase))
             {
                 string method = (context.Request.Headers["SOAPAction"] ?? "").Trim('"');
@@ -66,9 +67,9 @@ namespace ZennoTraServer
                     method, SecurityElement.Escape(result))));
             }
             else if (context.Request.HttpMethod == "GET" && path.LastIndexOf("/UpdateVer/", StringComparison.OrdinalIgnoreCase) >= 0
-                && File.Exists(Path.Combine(updatePath, Path.GetFileName(path))))
+                && File.Exists(updateFile))
             {
-                Send(context, "application/octet-stream", File.ReadAllBytes(Path.Combine(updatePath, Path.GetFileName(path))));
+                Send(context, "application/octet-stream", File.ReadAllBytes(updateFile));
             }
             else context.Response.StatusCode = 404;
         }
