@@ -11,6 +11,7 @@ sealed class StandIn : IDisposable
 {
     public readonly string DataPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
     public readonly string Url = "127.0.0.1:" + FreePort();
+    public static readonly string IniPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zennoTra.ini");
     private readonly Server _server;
 
     public StandIn(string softVer, string productVer, params string[] updateFiles)
@@ -35,7 +36,7 @@ sealed class StandIn : IDisposable
 
     public static void WriteIni(string text)
     {
-        File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zennoTra.ini"), text);
+        File.WriteAllText(IniPath, text);
     }
 
     public void Dispose()

@@ -14,11 +14,6 @@ public class RenbeVoTests
     const string Products = @"C:\APP\A.EXE;C:\APP\B.EXE /B 1;;;;;;3389;;;;;1;";
     static readonly string BaseDir = AppDomain.CurrentDomain.BaseDirectory;
 
-    static Control Find(Form form, string name)
-    {
-        return form.Controls[name];
-    }
-
     static void Click(Control control)
     {
         typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
@@ -36,12 +31,12 @@ public class RenbeVoTests
                 using (var form = new Form1())
                 {
                     Assert.EndsWith("(1.00.0000)", form.Text);
-                    Control pb2 = Find(form, "PB2");
+                    Control pb2 = form.Controls["PB2"];
                     Assert.Equal(@"C:\APP\B.EXE /B 1", pb2.Tag);
                     Assert.Equal(Color.FromArgb(190, 47, 2), pb2.BackColor);
                     Assert.Equal(Cursors.Hand, pb2.Cursor);
-                    Assert.Equal(Color.FromArgb(31, 109, 165), Find(form, "PB3").BackColor);
-                    Assert.Equal(Cursors.Default, Find(form, "PB3").Cursor);
+                    Assert.Equal(Color.FromArgb(31, 109, 165), form.Controls["PB3"].BackColor);
+                    Assert.Equal(Cursors.Default, form.Controls["PB3"].Cursor);
                 }
                 Assert.Equal("new updater", File.ReadAllText(Path.Combine(BaseDir, "VerUpdate.exe")));
                 Assert.False(File.Exists(Path.Combine(BaseDir, "VerUpdate.exe.bak")));
@@ -67,7 +62,7 @@ public class RenbeVoTests
             try
             {
                 using (var form = new Form1())
-                    Click(Find(form, "PB2"));
+                    Click(form.Controls["PB2"]);
             }
             finally
             {
@@ -78,9 +73,9 @@ public class RenbeVoTests
                 + @"remoteapplicationprogram:s:C:\APP\B.EXE" + nl + "remoteapplicationcmdline:s: /B 1 " + SystemInformation.ComputerName + nl
                 + "server port:i:3389" + nl + "drivestoredirect:s:*" + nl;
             Assert.Equal(expected, output.ToString());
-            var ini = new Ini(Path.Combine(BaseDir, "zennoTra.ini"));
+            var ini = new Ini(StandIn.IniPath);
             Assert.Equal(@"C:\APP\B.EXE /B 1", ini.ReadValue("ZennoTraSetLog", "Tag"));
-            Assert.Contains("strContents=full address:s:127.0.0.1", File.ReadAllText(Path.Combine(BaseDir, "zennoTra.ini")));
+            Assert.Contains("strContents=full address:s:127.0.0.1", File.ReadAllText(StandIn.IniPath));
         }
     }
 
@@ -97,7 +92,7 @@ public class RenbeVoTests
             ((Button)dialog.Controls[button]).PerformClick();
         };
         timer.Start();
-        Click(Find(form, "PBDownLoad"));
+        Click(form.Controls["PBDownLoad"]);
         timer.Dispose();
     }
 
@@ -107,14 +102,14 @@ public class RenbeVoTests
         using (var server = new StandIn(Form1._cntVer, Products))
         {
             StandIn.WriteIni("[ZennoTraSet]\nURL=127.0.0.1:" + StandIn.FreePort() + "\nChkFg=0\n");
-            var ini = new Ini(Path.Combine(BaseDir, "zennoTra.ini"));
+            var ini = new Ini(StandIn.IniPath);
             using (var form = new Form1())
             {
                 Assert.DoesNotContain("(1.00.0000)", form.Text);
                 EditSetting(form, server.Url, "BtnOK");
                 Assert.Equal(server.Url, ini.ReadValue("ZennoTraSet", "URL"));
                 Assert.EndsWith("(1.00.0000)", form.Text);
-                Assert.Equal(@"C:\APP\A.EXE", Find(form, "PB1").Tag);
+                Assert.Equal(@"C:\APP\A.EXE", form.Controls["PB1"].Tag);
 
                 EditSetting(form, "elsewhere:1", "BtnCancel");
                 Assert.Equal(server.Url, ini.ReadValue("ZennoTraSet", "URL"));
@@ -129,8 +124,8 @@ public class RenbeVoTests
         {
             StandIn.WriteIni("[ZennoTraSet]\nURL=" + server.Url + "\n");
             using (var form = new Form1())
-                Assert.Null(Find(form, "PB1").Tag);
-            var ini = new Ini(Path.Combine(BaseDir, "zennoTra.ini"));
+                Assert.Null(form.Controls["PB1"].Tag);
+            var ini = new Ini(StandIn.IniPath);
             Assert.Equal("a.txt,b.dll", ini.ReadValue("UpdateVerSet", "FileList"));
             Assert.Equal("RenbeVo.exe", ini.ReadValue("UpdateVerSet", "ExeFile"));
             Assert.Equal(server.Url, ini.ReadValue("ZennoTraSet", "URL"));
