@@ -17,6 +17,7 @@ namespace VerUpdate
         #region 宣告
 
         private string _strUrl = "";          //Belvorix 網址
+        private string _strUrlMode = "http://";  //連線協定
         private List<string>  _lstFile = new List<string>();    //所要下載檔案清單
         private string _strExeFile = "";      //主程式：RenbeVo.exe
 
@@ -51,6 +52,8 @@ namespace VerUpdate
                 string strPath = AppDomain.CurrentDomain.BaseDirectory;
                 Ini iniConfigFile = new Ini(string.Format("{0}\\zennoTra.ini", strPath));
                 _strUrl = iniConfigFile.ReadValue(PublicShare._cntSession, PublicShare._cntUrlKey);
+                string strUrlMode = iniConfigFile.ReadValue(PublicShare._cntSession, PublicShare._cntUrlMode);
+                if (strUrlMode.Trim().Length > 0) _strUrlMode = strUrlMode;
                 _strExeFile = iniConfigFile.ReadValue(PublicShare._cntUpdateSession, PublicShare._cntExeFileKey);
 
                 string strFile = iniConfigFile.ReadValue(PublicShare._cntUpdateSession, PublicShare._cntFilelistKey);
@@ -81,7 +84,11 @@ namespace VerUpdate
                 foreach (string file in _lstFile)
                 {
                     lbl_contect.Text = string.Format(" Download File({1}/{2})：{0} ", file, i.ToString(), _lstFile.Count());
-                    DownLoadFile(file, string.Format("{0}\\{1}", strTempPath, file));
+                    if (!DownLoadFile(file, string.Format("{0}\\{1}", strTempPath, file)))
+                    {
+                        lbl_contect.Text = string.Format(" Download Failed：{0} ", file);
+                        return;
+                    }
                     i += 1;
                 }
 
@@ -141,19 +148,21 @@ namespace VerUpdate
         /// </summary>
         /// <param name="strFile">檔名</param>
         /// <param name="strLocalFilePath">本地路徑</param>
-        private void DownLoadFile(string strFile, string strLocalFilePath)
+        /// <returns>下載成功與否</returns>
+        private bool DownLoadFile(string strFile, string strLocalFilePath)
         {
             WebClient myWebClient = new WebClient();
             string strUrl = "";
 
             try
             {
-                strUrl = string.Format("http://{0}/UpdateVer/{1}", _strUrl, strFile);
+                strUrl = string.Format("{2}{0}/UpdateVer/{1}", _strUrl, strFile, _strUrlMode);
                 
                 myWebClient.DownloadFile(strUrl, strLocalFilePath);
             }
-            catch { }
-
+            catch { return false; }
+            finally { myWebClient.Dispose(); }
+            return true;
         }
         #endregion Private
 
