@@ -46,7 +46,7 @@ namespace RenbeVo
                     , strMenuName.Length - strMenuName.IndexOf(' '));
             }
             strWebUrl = _strUrl;            
-            if (_blnChkfg) strWebUrl = strWebUrl.Substring(0, strWebUrl.IndexOf("/"));
+            if (_blnChkfg && strWebUrl.IndexOf("/") > -1) strWebUrl = strWebUrl.Substring(0, strWebUrl.IndexOf("/"));
 
             if (strWebUrl.IndexOf(":") > -1)
             {
@@ -190,6 +190,7 @@ namespace RenbeVo
             else
             {
                 PBSpy.Cursor = Cursors.Default;
+                PBSpy.Click -= new System.EventHandler(this.sender_Click);
             }
 
             if (strLyw.Length > 0)
@@ -217,6 +218,7 @@ namespace RenbeVo
             {
                 sender.BackColor = _DisableColor;
                 sender.Cursor = Cursors.Default;
+                sender.Click -= new System.EventHandler(this.sender_Click);
             }
         }
         #endregion

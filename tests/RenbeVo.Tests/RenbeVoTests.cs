@@ -55,14 +55,17 @@ public class RenbeVoTests
         using (var server = new StandIn(Form1._cntVer, Products))
         using (var output = new StringWriter())
         {
-            // ChkFg=1: the service stands at {URL}/webservice.asmx and the RDP host is the URL's host alone
-            StandIn.WriteIni("[ZennoTraSet]\nURL=" + server.Url + "/lypweb\nChkFg=1\nLog=1\n");
+            // ChkFg=1: the service stands at {URL}/webservice.asmx and the RDP host is the URL's host alone, with or without a path
             TextWriter console = Console.Out;
             Console.SetOut(output);
             try
             {
-                using (var form = new Form1())
-                    Click(form.Controls["PB2"]);
+                foreach (string url in new[] { server.Url + "/lypweb", server.Url })
+                {
+                    StandIn.WriteIni("[ZennoTraSet]\nURL=" + url + "\nChkFg=1\nLog=1\n");
+                    using (var form = new Form1())
+                        Click(form.Controls["PB2"]);
+                }
             }
             finally
             {
@@ -72,7 +75,7 @@ public class RenbeVoTests
             string expected = "full address:s:127.0.0.1" + nl + "remoteapplicationmode:i:1" + nl
                 + @"remoteapplicationprogram:s:C:\APP\B.EXE" + nl + "remoteapplicationcmdline:s: /B 1 " + SystemInformation.ComputerName + nl
                 + "server port:i:3389" + nl + "drivestoredirect:s:*" + nl;
-            Assert.Equal(expected, output.ToString());
+            Assert.Equal(expected + expected, output.ToString());
             var ini = new Ini(StandIn.IniPath);
             Assert.Equal(@"C:\APP\B.EXE /B 1", ini.ReadValue("ZennoTraSetLog", "Tag"));
             Assert.Contains("strContents=full address:s:127.0.0.1", File.ReadAllText(StandIn.IniPath));
