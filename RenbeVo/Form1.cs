@@ -226,8 +226,8 @@ namespace RenbeVo
         #region 呼叫更新程式
         private void CallUpdatVer(string strFileList)
         {
-            _objIni.Writue("UpdateVerSet", "FileList", strFileList);
-            _objIni.Writue("UpdateVerSet", "ExeFile", "RenbeVo.exe");
+            _objIni.WriteValue("UpdateVerSet", "FileList", strFileList);
+            _objIni.WriteValue("UpdateVerSet", "ExeFile", "RenbeVo.exe");
             System.Diagnostics.Process.Start(string.Format("{0}\\{1}", AppDomain.CurrentDomain.BaseDirectory, "VerUpdate.exe"));
             Close();
         }
@@ -238,7 +238,7 @@ namespace RenbeVo
         {
             if (_blnLog)
             {
-                _objIni.Writue("ZennoTraSetLog", pstrKey, pstrMsg);
+                _objIni.WriteValue("ZennoTraSetLog", pstrKey, pstrMsg);
             }
         }
         #endregion

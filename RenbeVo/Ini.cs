@@ -32,7 +32,7 @@ namespace RenbeVo
         /// <summary>
         /// 寫入設定值，新增或取代鍵，需要時建立檔案及區段
         /// </summary>
-        public void Writue(string pstrSection, string pstrKey, string pstrValue)
+        public void WriteValue(string pstrSection, string pstrKey, string pstrValue)
         {
             List<string> lstLine = ReadLines();
             int intEnd;

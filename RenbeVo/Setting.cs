@@ -29,9 +29,9 @@ namespace RenbeVo
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            _objIni.Writue(PublicShare._cntSession, PublicShare._cntUrlKey, TxtUrl.Text.Trim());
-            _objIni.Writue(PublicShare._cntSession, PublicShare._cntUrlMode, CboUrlMode.Text);
-            _objIni.Writue(PublicShare._cntSession, PublicShare._cntChkFg, (ChkFg.Checked ? "1" : "0"));
+            _objIni.WriteValue(PublicShare._cntSession, PublicShare._cntUrlKey, TxtUrl.Text.Trim());
+            _objIni.WriteValue(PublicShare._cntSession, PublicShare._cntUrlMode, CboUrlMode.Text);
+            _objIni.WriteValue(PublicShare._cntSession, PublicShare._cntChkFg, (ChkFg.Checked ? "1" : "0"));
             this.DialogResult = DialogResult.OK;
         }
     }

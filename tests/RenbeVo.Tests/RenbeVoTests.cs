@@ -146,11 +146,11 @@ public class IniTests
         try
         {
             Assert.Equal("", ini.ReadValue("ZennoTraSet", "URL"));
-            ini.Writue("ZennoTraSet", "URL", "host:1");
-            ini.Writue("UpdateVerSet", "ExeFile", "RenbeVo.exe");
+            ini.WriteValue("ZennoTraSet", "URL", "host:1");
+            ini.WriteValue("UpdateVerSet", "ExeFile", "RenbeVo.exe");
             File.AppendAllText(path, "; note\n");
-            ini.Writue("ZennoTraSet", "Log", "1");
-            ini.Writue("ZennoTraSet", "URL", "host:2/path");
+            ini.WriteValue("ZennoTraSet", "Log", "1");
+            ini.WriteValue("ZennoTraSet", "URL", "host:2/path");
             Assert.Equal(new[] { "[ZennoTraSet]", "URL=host:2/path", "Log=1", "[UpdateVerSet]", "ExeFile=RenbeVo.exe", "; note" },
                 File.ReadAllLines(path));
             Assert.Equal("host:2/path", ini.ReadValue("zennotraset", "url"));
