@@ -30,7 +30,6 @@ namespace RenbeVo
         {
             MsRdpWebAccessLib.MsRdpClientShell Mstsc;
             string strWebUrl = "";
-            string strUrlPort = "";
             PictureBox pb = sender as PictureBox;
 
             WriteLogMsg("Tag", pb.Tag.ToString());
